@@ -44,19 +44,19 @@ namespace Tests
         [Fact]
         public void GetLanguageConfig_LoadsTheChosenLanguage()
         {
-            ILanguage chinese = LanguageHelper.GetLanguageConfig();
-            Assert.Equal("播放", chinese.Play);
-            foreach (var property in typeof(ILanguage).GetProperties())
-            {
-                Assert.False(string.IsNullOrEmpty((string)property.GetValue(chinese)), property.Name);
-            }
+            // The shipped config.ini chooses Chinese; after Save, the next call reads English.
+            AssertAllLabels(LanguageHelper.GetLanguageConfig(), "播放");
 
             ConfigHelper.Save("Version=1.0.0\nLanguage=English\n");
-            ILanguage english = LanguageHelper.GetLanguageConfig();
-            Assert.Equal("Play", english.Play);
+            AssertAllLabels(LanguageHelper.GetLanguageConfig(), "Play");
+        }
+
+        private static void AssertAllLabels(ILanguage language, string play)
+        {
+            Assert.Equal(play, language.Play);
             foreach (var property in typeof(ILanguage).GetProperties())
             {
-                Assert.False(string.IsNullOrEmpty((string)property.GetValue(english)), property.Name);
+                Assert.False(string.IsNullOrEmpty((string)property.GetValue(language)), property.Name);
             }
         }
 
