@@ -22,6 +22,15 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void FormatDescription_SlotTextWithPatternCharacters_IsStampedAsPlainText()
+        {
+            string stamped = Util.FormatDescription("MXiTunes 歌词更新时间<1+1 (old)> 封面更新时间 <old>", 0);
+
+            Assert.DoesNotContain("1+1 (old)", stamped);
+            Assert.EndsWith("封面更新时间 <old>", stamped);
+        }
+
         [Theory]
         [InlineData("")]
         [InlineData("Lyrics <old> Cover <old>")]

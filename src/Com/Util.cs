@@ -29,7 +29,7 @@ namespace Com
             MatchCollection ms = Regex.Matches(Description, "<(?<txt>.+?)>", RegexOptions.IgnoreCase);
             // Both default slots hold the same text, so the search starts at slot i's index to
             // leave earlier slots untouched.
-            return new Regex(ms[i].Groups["txt"].Value).Replace(Description, DateTime.Now.ToString(), 1, ms[i].Index);
+            return new Regex(Regex.Escape(ms[i].Groups["txt"].Value)).Replace(Description, DateTime.Now.ToString(), 1, ms[i].Index);
         }
     }
 }
