@@ -18,18 +18,18 @@ namespace Com
         }
 
         /// <summary>
-        /// i picks which &lt;...&gt; slot gets stamped. In the default text, 0 is the lyrics time
-        /// and 1 is the cover time. An i past the last slot throws.
+        /// slot is the index of the &lt;...&gt; slot to stamp. In the default text, 0 is the lyrics
+        /// time and 1 is the cover time. A slot past the last one throws.
         /// </summary>
-        public static string FormatDescription(string Description, int i)
+        public static string FormatDescription(string description, int slot)
         {
-            if (string.IsNullOrEmpty(Description) || !Description.Contains("MXiTunes"))//不包含MXiTunes或是Description为空時
-                Description = "MXiTunes 歌词更新时间<未更新> 封面更新时间 <未更新>";
+            if (string.IsNullOrEmpty(description) || !description.Contains("MXiTunes"))//不包含MXiTunes或是description为空時
+                description = "MXiTunes 歌词更新时间<未更新> 封面更新时间 <未更新>";
 
-            MatchCollection ms = Regex.Matches(Description, "<(?<txt>.+?)>", RegexOptions.IgnoreCase);
-            // Both default slots hold the same text, so the search starts at slot i's index to
+            MatchCollection ms = Regex.Matches(description, "<(?<txt>.+?)>", RegexOptions.IgnoreCase);
+            // Both default slots hold the same text, so the search starts at that slot's index to
             // leave earlier slots untouched.
-            return new Regex(Regex.Escape(ms[i].Groups["txt"].Value)).Replace(Description, DateTime.Now.ToString(), 1, ms[i].Index);
+            return new Regex(Regex.Escape(ms[slot].Groups["txt"].Value)).Replace(description, DateTime.Now.ToString(), 1, ms[slot].Index);
         }
     }
 }
